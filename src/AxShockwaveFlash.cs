@@ -5,6 +5,41 @@ using System.Security.Permissions;
 using ShockwaveFlashObjects;
 
 namespace AxShockwaveFlashObjects {
+    public class AxShockwaveFlash : AxHost {
+        
+        private ConnectionPointCookie cookie;
+        
+        public AxShockwaveFlash() : base("d27cdb6e-ae6d-11cf-96b8-444553540000") {
+        }
+        
+        public event _IShockwaveFlashEvents_OnReadyStateChangeEventHandler OnReadyStateChange;
+        
+        public event _IShockwaveFlashEvents_OnProgressEventHandler OnProgress;
+        
+        public event _IShockwaveFlashEvents_FSCommandEventHandler FSCommand;
+        
+        internal void RaiseOnOnReadyStateChange(object sender, _IShockwaveFlashEvents_OnReadyStateChangeEvent e) {
+            if (OnReadyStateChange != null) OnReadyStateChange(sender, e);
+        }
+        
+        internal void RaiseOnOnProgress(object sender, _IShockwaveFlashEvents_OnProgressEvent e) {
+            if (OnProgress != null) OnProgress(sender, e);
+        }
+        
+        internal void RaiseOnFSCommand(object sender, _IShockwaveFlashEvents_FSCommandEvent e) {
+            if (FSCommand != null) FSCommand(sender, e);
+        }
+        
+        protected override void CreateSink() {
+            AxShockwaveFlashEventMulticaster sink = new AxShockwaveFlashEventMulticaster(this);
+            cookie = new ConnectionPointCookie(GetOcx(), sink, typeof(_IShockwaveFlashEvents));
+        }
+        
+        protected override void DetachSink() {
+            cookie.Disconnect();
+        }
+    }
+
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class AxShockwaveFlashEventMulticaster : _IShockwaveFlashEvents {
         
@@ -40,7 +75,37 @@ namespace AxShockwaveFlashObjects {
 
     public delegate void _IShockwaveFlashEvents_OnReadyStateChangeEventHandler(object sender, _IShockwaveFlashEvents_OnReadyStateChangeEvent e);
 
+    public class _IShockwaveFlashEvents_OnReadyStateChangeEvent {
+        
+        public int newState;
+        
+        public _IShockwaveFlashEvents_OnReadyStateChangeEvent(int newState) {
+            this.newState = newState;
+        }
+    }
+
     public delegate void _IShockwaveFlashEvents_OnProgressEventHandler(object sender, _IShockwaveFlashEvents_OnProgressEvent e);
 
+    public class _IShockwaveFlashEvents_OnProgressEvent {
+        
+        public int percentDone;
+        
+        public _IShockwaveFlashEvents_OnProgressEvent(int percentDone) {
+            this.percentDone = percentDone;
+        }
+    }
+
     public delegate void _IShockwaveFlashEvents_FSCommandEventHandler(object sender, _IShockwaveFlashEvents_FSCommandEvent e);
+
+    public class _IShockwaveFlashEvents_FSCommandEvent {
+        
+        public string command;
+        
+        public string args;
+        
+        public _IShockwaveFlashEvents_FSCommandEvent(string command, string args) {
+            this.command = command;
+            this.args = args;
+        }
+    }
 }
